@@ -687,7 +687,7 @@ namespace MultiScreenWeb
 				int iscreen = this.Tabs.SelectedIndex - 2 ;
 				// "Shop.mwv" with URL 3 gives "Shop-3-yyMMdd-HHmmss.jpg" beside it. The time has
 				// one-second resolution, so an existing file of the same name is deleted first.
-				string filename = Path.GetDirectoryName(Settings.Filename ) + "\\" + Path.GetFileNameWithoutExtension(Settings.Filename) + "-" + iscreen.ToString() + "-" + DateTime.Now.ToString("yyMMdd-HHmmss") + ".jpg" ;
+				string filename = Path.GetDirectoryName(Settings.Filename ) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(Settings.Filename) + "-" + iscreen.ToString() + "-" + DateTime.Now.ToString("yyMMdd-HHmmss") + ".jpg" ;
 				if ( Settings.GetURL(iscreen).ScreenShot == null) 
 				{
 					MessageBox.Show("No image to save!","Capture Image",MessageBoxButtons.OK,MessageBoxIcon.Information);
@@ -702,7 +702,7 @@ namespace MultiScreenWeb
 				// across all
 				for (int iscreen=0; iscreen < Settings.Count() ;iscreen ++)
 				{
-					string filename = Path.GetDirectoryName(Settings.Filename ) + "\\" + Path.GetFileNameWithoutExtension(Settings.Filename) + "-" + iscreen.ToString() + "-" + DateTime.Now.ToString("yyMMdd-HHmmss") + ".jpg" ;
+					string filename = Path.GetDirectoryName(Settings.Filename ) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(Settings.Filename) + "-" + iscreen.ToString() + "-" + DateTime.Now.ToString("yyMMdd-HHmmss") + ".jpg" ;
 					if ( Settings.GetURL(iscreen).ScreenShot != null) 
 					{
 						File.Delete(filename);

@@ -100,6 +100,39 @@ namespace MultiScreenWeb.Tests
 		}
 
 		[Fact]
+		public void CaptureWritesSnapshotsBesideTheSavedView()
+		{
+			using (frmMain form = Ui.Start())
+			{
+				form.Settings.GetURL(0).ScreenShot = new Bitmap(4, 3);
+				bool refused = false;
+				Ui.Answer("OK", box => refused = true);
+				Ui.Click(form, "cmdCapture");
+				Assert.True(refused);
+				Assert.Empty(Directory.GetFiles(Environment.CurrentDirectory, "*.jpg"));
+			}
+
+			string dir = Ui.Dir();
+			using (frmMain form = Ui.Start(Ui.View(dir, 6, "One|a", "Two|b")))
+			{
+				Ui.Click(form, "cmdRefreshAll");
+				Assert.True(Ui.Pump(() => form.Settings.GetURL(1).ScreenShot != null, 10));
+				Ui.Answer("OK");
+				Ui.Click(form, "cmdCapture");
+				string[] shots = Directory.GetFiles(dir, "*.jpg").Select(Path.GetFileName).OrderBy(n => n).ToArray();
+				Assert.Equal(2, shots.Length);
+				Assert.Matches(@"^view-0-\d{6}-\d{6}\.jpg$", shots[0]);
+				Assert.Matches(@"^view-1-\d{6}-\d{6}\.jpg$", shots[1]);
+
+				Array.ForEach(Directory.GetFiles(dir, "*.jpg"), File.Delete);
+				Ui.Find<TabControl>(form, "Tabs").SelectedIndex = 3;
+				Ui.Answer("OK");
+				Ui.Click(form, "cmdCapture");
+				Assert.Matches(@"^view-1-", Path.GetFileName(Directory.GetFiles(dir, "*.jpg").Single()));
+			}
+		}
+
+		[Fact]
 		public void AboutShowsNameAndVersion()
 		{
 			using (frmMain form = Ui.Start())
