@@ -47,6 +47,22 @@ namespace MultiScreenWeb.Tests
 		}
 
 		[Fact]
+		public void NewViewAsksToSave()
+		{
+			using (frmMain form = Ui.Start(Ui.View(Ui.Dir(), 6, "One|a", "Two|b")))
+			{
+				Ui.Answer("Cancel");
+				Ui.Click(form, "cmdNew");
+				Assert.Equal(2, form.Settings.Count());
+
+				Ui.Answer("No");
+				Ui.Click(form, "cmdNew");
+				Assert.Equal(1, form.Settings.Count());
+				Assert.Equal("Untitled", Ui.Find<TabControl>(form, "Tabs").TabPages[2].Text);
+			}
+		}
+
+		[Fact]
 		public void OpenAndSaveGoThroughTheirDialogs()
 		{
 			string dir = Ui.Dir();
@@ -100,6 +116,71 @@ namespace MultiScreenWeb.Tests
 		}
 
 		[Fact]
+		public void RefreshAllSnapshotsEachPageFromItsOwnDocument()
+		{
+			string words = string.Concat(Enumerable.Repeat("words ", 400));
+			using (frmMain form = Ui.Start(Ui.View(Ui.Dir(), 6, "First|" + words, "Second|")))
+			{
+				Ui.Click(form, "cmdRefreshAll");
+				Assert.True(Ui.Pump(() => form.Settings.GetURL(1).ScreenShot != null, 10));
+				Bitmap first = form.Settings.GetURL(0).ScreenShot;
+				Bitmap second = form.Settings.GetURL(1).ScreenShot;
+				Assert.True(Any(first, 0, 600, Ink));
+				Assert.False(Any(second, 0, 600, Ink));
+				Assert.True(Any(first, 675, 720, DarkBlue) && Any(second, 675, 720, DarkBlue));
+				Assert.Equal(second.Size, Thumb(form, 1).Image.Size);
+			}
+		}
+
+		[Fact]
+		public void RefreshOneLoadsThePageOnItsTab()
+		{
+			using (frmMain form = Ui.Start(Ui.View(Ui.Dir(), 6, "One|a")))
+			{
+				Ui.Find<TabControl>(form, "Tabs").SelectedIndex = 2;
+				Ui.Click(form, "cmdRefreshOne");
+				Assert.Equal("Refreshing One...", Ui.Item(form, "txtStatus").Text);
+				Assert.True(Ui.Pump(() => form.Settings.GetURL(0).ScreenShot != null, 5));
+				Assert.Equal(new Size(960, 720), Thumb(form, 0).Image.Size);
+			}
+		}
+
+		[Fact]
+		public void AutoRefreshCountsDown()
+		{
+			using (frmMain form = Ui.Start())
+			{
+				Assert.True(Ui.Pump(() => Ui.Item(form, "txtAuto").Text != "", 3));
+				Assert.Equal("Auto Refreshing in 5 mins.", Ui.Item(form, "txtAuto").Text);
+				Assert.Equal("Ready.", Ui.Item(form, "txtStatus").Text);
+			}
+		}
+
+		[Fact]
+		public void StartStopScrollsTheThumbnails()
+		{
+			using (frmMain form = Ui.Start(Ui.View(Ui.Dir(), 2, "A|", "B|", "C|")))
+			{
+				Color[] colours = { Color.Red, Color.Green, Color.Blue };
+				for (int i = 0; i < 3; i++)
+				{
+					form.Settings.GetURL(i).ScreenShot = new Bitmap(4, 3);
+					using (Graphics g = Graphics.FromImage(form.Settings.GetURL(i).ScreenShot)) g.Clear(colours[i]);
+				}
+				string[] files = { "cmdNew", "cmdOpen", "cmdSave", "cmdSettings" };
+
+				Ui.Click(form, "cmdPlayPause");
+				Assert.All(files, name => Assert.False(Ui.Item(form, name).Enabled));
+				Assert.True(Ui.Pump(() => Thumb(form, 0).Image.Size.Width == 4, 7));
+				Assert.Equal(Color.Green.ToArgb(), ((Bitmap)Thumb(form, 0).Image).GetPixel(0, 0).ToArgb());
+				Assert.Equal(Color.Blue.ToArgb(), ((Bitmap)Thumb(form, 1).Image).GetPixel(0, 0).ToArgb());
+
+				Ui.Click(form, "cmdPlayPause");
+				Assert.All(files, name => Assert.True(Ui.Item(form, name).Enabled));
+			}
+		}
+
+		[Fact]
 		public void CaptureWritesSnapshotsBesideTheSavedView()
 		{
 			using (frmMain form = Ui.Start())
@@ -133,6 +214,22 @@ namespace MultiScreenWeb.Tests
 		}
 
 		[Fact]
+		public void FullScreenAndRestore()
+		{
+			using (frmMain form = Ui.Start())
+			{
+				Ui.Click(form, "cmdFullScreen");
+				Assert.False(Ui.Find<ToolStrip>(form, "toolStrip1").Visible);
+				Assert.False(Ui.Find<StatusStrip>(form, "statusStrip1").Visible);
+
+				Ui.Find<Button>(form, "cmdRestore").PerformClick();
+				Assert.True(Ui.Find<ToolStrip>(form, "toolStrip1").Visible);
+				Assert.True(Ui.Find<StatusStrip>(form, "statusStrip1").Visible);
+				Assert.False(Ui.Find<Button>(form, "cmdRestore").Visible);
+			}
+		}
+
+		[Fact]
 		public void AboutShowsNameAndVersion()
 		{
 			using (frmMain form = Ui.Start())
@@ -142,6 +239,54 @@ namespace MultiScreenWeb.Tests
 				Ui.Click(form, "cmdAbout");
 				Assert.Equal("MultiScreen Web Viewer Version " + typeof(frmMain).Assembly.GetName().Version, text);
 				Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is frmAbout);
+			}
+		}
+
+		[Fact]
+		public void BrowserGoesEntersAndGoesBack()
+		{
+			string dir = Ui.Dir();
+			string one = Ui.Page(dir, "one", "first"), two = Ui.Page(dir, "two", "second");
+			using (frmMain form = Ui.Start())
+			{
+				ToolStripTextBox url = (ToolStripTextBox)Ui.Item(form, "txtURL");
+				Control browser = Ui.Find<Control>(form, "Browse");
+				url.Text = one;
+				Ui.Click(form, "cmdGo");
+				Assert.True(Ui.Pump(() => browser.Text == "one", 5));
+
+				url.Text = two;
+				typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(url.TextBox, new object[] { new KeyPressEventArgs('\r') });
+				Assert.True(Ui.Pump(() => browser.Text == "two", 5));
+
+				Ui.Click(form, "cmdBack");
+				Assert.True(Ui.Pump(() => url.Text == one, 5));
+			}
+		}
+
+		[Fact]
+		public void FavouritesAreAddedOnceSortedAndSaved()
+		{
+			string file = Ui.View(Ui.Dir(), 6, "One|a");
+			using (frmMain form = Ui.Start(file))
+			{
+				ToolStripSplitButton favs = (ToolStripSplitButton)Ui.Item(form, "cmdFavs");
+				ToolStripItem url = Ui.Item(form, "txtURL");
+				url.Text = "http://localhost/b";
+				favs.PerformButtonClick();
+				favs.PerformButtonClick();
+				url.Text = "http://localhost/a";
+				favs.PerformButtonClick();
+				Assert.Equal(new[] { "http://localhost/a", "http://localhost/b" }, favs.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+
+				favs.DropDownItems[1].PerformClick();
+				Assert.Equal("http://localhost/b", url.Text);
+				Ui.Click(form, "cmdSave");
+			}
+			using (frmMain form = Ui.Start(file))
+			{
+				ToolStripSplitButton favs = (ToolStripSplitButton)Ui.Item(form, "cmdFavs");
+				Assert.Equal(new[] { "http://localhost/a", "http://localhost/b" }, favs.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 			}
 		}
 	}
