@@ -43,6 +43,8 @@ namespace MultiScreenWeb
 			Stream NoNextBitmap = cur.GetManifestResourceStream("MultiScreenWeb.NewSS.png");
 			DefaultBitmap =(Bitmap)Bitmap.FromStream( NoNextBitmap );
 
+			// Mono sizes a ToolStripTextBox to its text, which leaves the empty URL box 0 px wide.
+			this.txtURL.TextBox.MinimumSize = new Size(390, 0);
 			this.toolStrip2.Visible = true ;
 			this.toolStrip3.Visible = true;
 		}

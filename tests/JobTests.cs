@@ -251,6 +251,7 @@ namespace MultiScreenWeb.Tests
 			{
 				ToolStripTextBox url = (ToolStripTextBox)Ui.Item(form, "txtURL");
 				Control browser = Ui.Find<Control>(form, "Browse");
+				Assert.True(url.Width > 0);
 				url.Text = one;
 				Ui.Click(form, "cmdGo");
 				Assert.True(Ui.Pump(() => browser.Text == "one", 5));
