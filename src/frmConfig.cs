@@ -32,7 +32,8 @@ namespace MultiScreenWeb
 			{
 				this.lstPages.Items.Add(Settings.GetURL(i).Title);
 			}
-			this.lstPages.SelectedIndex = selected;
+			// A view opened with no pages has nothing to select.
+			this.lstPages.SelectedIndex = Math.Min(selected, Settings.Count() - 1);
 			// The view always keeps at least one page.
 			this.cmdDelete.Enabled = (Settings.Count() > 1);
 		}

@@ -102,13 +102,13 @@ namespace MultiScreenWeb
 			}
 
 			// Only the first thumbnail is resized; in ViewMode 2 it doubles to 640x480.
-			if (this.Settings.ViewMode == 2)
+			if (Views.Controls.Count > 0 && this.Settings.ViewMode == 2)
 			{
 				PictureBox pb = (PictureBox)Views.Controls[0];
 				pb.Width = 640;
 				pb.Height = 480;
 			}
-			else
+			else if (Views.Controls.Count > 0)
 			{
 				PictureBox pb = (PictureBox)Views.Controls[0];
 				pb.Width = 320;

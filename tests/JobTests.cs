@@ -74,6 +74,14 @@ namespace MultiScreenWeb.Tests
 				Assert.Equal("MiltiScreen Web Viewer [view.mwv]", form.Text);
 				Assert.Equal(new[] { "One", "Two" }, Ui.Find<TabControl>(form, "Tabs").TabPages.Cast<TabPage>().Skip(2).Select(t => t.Text));
 				Assert.Equal(2, Ui.Find<FlowLayoutPanel>(form, "Views").Controls.Count);
+
+				Ui.Answer("Open", Ui.FileName(Ui.View(Ui.Dir(), 6)));
+				Ui.Click(form, "cmdOpen");
+				Assert.Equal("Total URL's: 0", Ui.Item(form, "txtItems").Text);
+				Assert.Empty(Ui.Find<FlowLayoutPanel>(form, "Views").Controls.Cast<Control>());
+				Ui.Answer("OK", box => Ui.Find<Button>(box, "cmdAdd").PerformClick());
+				Ui.Click(form, "cmdSettings");
+				Assert.Equal("Total URL's: 1", Ui.Item(form, "txtItems").Text);
 			}
 			string saved = Path.Combine(dir, "new.mwv");
 			using (frmMain form = Ui.Start())

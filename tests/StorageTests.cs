@@ -34,6 +34,7 @@ namespace MultiScreenWeb.Tests
 			Assert.Equal(4, previous.Screens);
 
 			Assert.False(new MSWConfig().Open(file + ".missing"));
+			Assert.False(new MSWConfig().Save());
 		}
 
 		[Fact]

@@ -137,7 +137,7 @@ namespace MultiScreenWeb.Storage
 
         public bool Save()
         {
-            if (Filename == "")
+            if (string.IsNullOrEmpty(Filename))
                 return false;
 
             XML.documentPath = Filename;
