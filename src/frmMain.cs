@@ -78,14 +78,20 @@ namespace MultiScreenWeb
 			// remove controls if we need too
 			while ( Views.Controls.Count > count )
 			{
+				// The removed box is disposed with its bitmap copy.
+				PictureBox pb = (PictureBox)Views.Controls[0];
 				Views.Controls.RemoveAt(0);
+				if (pb.Image != null) pb.Image.Dispose();
+				pb.Dispose();
 			}
 
 			// Every URL tab is dropped and then rebuilt, so each InitView starts with fresh
 			// browsers. The screenshots kept in Settings survive.
 			while (Tabs.TabPages.Count > this.StartTab )
 			{
+				TabPage page = Tabs.TabPages[StartTab];
 				Tabs.TabPages.RemoveAt(StartTab);
+				page.Dispose();
 			}
 
 			while (Views.Controls.Count < count)
@@ -459,13 +465,19 @@ namespace MultiScreenWeb
 			sf.Alignment = StringAlignment.Center;
 			
 			Graphics g = Graphics.FromImage(bitmap);		
+			SolidBrush band = new SolidBrush( Color.FromArgb(128,255,255,255));
+			Font font = new Font("Tahoma",20);
 			// The caption band is the bottom 45 px at half-transparent white. For a 720 px shot it
 			// starts at y=675. The title is drawn twice, 1 px apart, to give it a shadow.
-			g.FillRectangle(new SolidBrush( Color.FromArgb(128,255,255,255)),new Rectangle( 0, bitmap.Height-45 ,bitmap.Width,46));
+			g.FillRectangle(band,new Rectangle( 0, bitmap.Height-45 ,bitmap.Width,46));
 
 			g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-			g.DrawString(Settings.GetURL(iscreen).Title ,  new Font("Tahoma",20),Brushes.LightBlue, new Rectangle(00 ,bitmap.Height-40,bitmap.Width,40), sf);
-			g.DrawString(Settings.GetURL(iscreen).Title ,  new Font("Tahoma",20),Brushes.DarkBlue, new Rectangle(1 ,bitmap.Height-41,bitmap.Width,40), sf);
+			g.DrawString(Settings.GetURL(iscreen).Title ,  font,Brushes.LightBlue, new Rectangle(00 ,bitmap.Height-40,bitmap.Width,40), sf);
+			g.DrawString(Settings.GetURL(iscreen).Title ,  font,Brushes.DarkBlue, new Rectangle(1 ,bitmap.Height-41,bitmap.Width,40), sf);
+			font.Dispose();
+			band.Dispose();
+			g.Dispose();
+			sf.Dispose();
 
 			UpdateScreen(iscreen);
 			
