@@ -296,10 +296,19 @@ namespace MultiScreenWeb
 			cmdPlayPause.Checked = false;
 			
 			DialogResult result = MessageBox.Show("Save changes too current view?","New View",MessageBoxButtons.YesNoCancel);
-			if (result == DialogResult.Cancel ) return ;
+			// A cancelled New View leaves the view as it was, so the countdown starts again.
+			if (result == DialogResult.Cancel )
+			{
+				this.ResetAutoRefresh();
+				return ;
+			}
 			if (result == DialogResult.Yes)
 			{
-				if (!Save()) return ;
+				if (!Save())
+				{
+					this.ResetAutoRefresh();
+					return ;
+				}
 			}
 			Settings.Reset();
 			this.InitView();

@@ -51,9 +51,11 @@ namespace MultiScreenWeb.Tests
 		{
 			using (frmMain form = Ui.Start(Ui.View(Ui.Dir(), 6, "One|a", "Two|b")))
 			{
+				Ui.Item(form, "txtAuto").Text = "";
 				Ui.Answer("Cancel");
 				Ui.Click(form, "cmdNew");
 				Assert.Equal(2, form.Settings.Count());
+				Assert.True(Ui.Pump(() => Ui.Item(form, "txtAuto").Text != "", 3));
 
 				Ui.Answer("No");
 				Ui.Click(form, "cmdNew");
