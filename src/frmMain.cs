@@ -23,8 +23,7 @@ namespace MultiScreenWeb
 
 		/// <summary>
 		/// Tabs 0 ("All") and 1 ("Browser") come from the designer, so URL i lives on tab StartTab
-		/// + i. Tabs_SelectedIndexChanged, cmdCapture_Click and tmrAutoRefresh_Tick assume the same
-		/// 2.
+		/// + i.
 		/// </summary>
 		private int StartTab = 2;
 
@@ -617,9 +616,9 @@ namespace MultiScreenWeb
 			{
 				// check all other tabs for busy
 				bool isbusy=false ;
-				// Only the URL tabs from index 2 are scanned; the Browser tab does not count as
+				// Only the URL tabs from StartTab are scanned; the Browser tab does not count as
 				// busy.
-				for (int i=2; i< Tabs.TabCount ;i++)
+				for (int i=StartTab; i< Tabs.TabCount ;i++)
 				{
 					GeckoWebBrowser web = (GeckoWebBrowser)Tabs.TabPages[i].Controls[0] ;
 					isbusy = isbusy || web.IsBusy;
@@ -707,7 +706,7 @@ namespace MultiScreenWeb
 			if (Tabs.SelectedIndex > 1  )
 			{
 				// through tab
-				int iscreen = this.Tabs.SelectedIndex - 2 ;
+				int iscreen = this.Tabs.SelectedIndex - StartTab ;
 				// "Shop.mwv" with URL 3 gives "Shop-3-yyMMdd-HHmmss.jpg" beside it. The time has
 				// one-second resolution, so an existing file of the same name is deleted first.
 				string filename = Path.GetDirectoryName(Settings.Filename ) + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(Settings.Filename) + "-" + iscreen.ToString() + "-" + DateTime.Now.ToString("yyMMdd-HHmmss") + ".jpg" ;
