@@ -32,8 +32,6 @@ namespace MultiScreenWeb
 
 		public frmMain()
 		{
-			Path.GetDirectoryName(Application.ExecutablePath);
-
 			InitializeComponent();
 
 			this.cmdRestore.Hide();
@@ -439,8 +437,6 @@ namespace MultiScreenWeb
 			// Any load still running in this browser is stopped before the new navigation.
 			web.Stop();
 
-			web = null ;
-			web = (GeckoWebBrowser)Tabs.TabPages[this.CurrentlyRefreshing+ this.StartTab ].Controls[0] ;
 			web.Tag = CurrentlyRefreshing.ToString();
 			
 			web.Navigate( Settings.GetURL(this.CurrentlyRefreshing).URL, GeckoLoadFlags.BypassCache);
@@ -480,7 +476,7 @@ namespace MultiScreenWeb
 			g.FillRectangle(band,new Rectangle( 0, bitmap.Height-45 ,bitmap.Width,46));
 
 			g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-			g.DrawString(Settings.GetURL(iscreen).Title ,  font,Brushes.LightBlue, new Rectangle(00 ,bitmap.Height-40,bitmap.Width,40), sf);
+			g.DrawString(Settings.GetURL(iscreen).Title ,  font,Brushes.LightBlue, new Rectangle(0 ,bitmap.Height-40,bitmap.Width,40), sf);
 			g.DrawString(Settings.GetURL(iscreen).Title ,  font,Brushes.DarkBlue, new Rectangle(1 ,bitmap.Height-41,bitmap.Width,40), sf);
 			font.Dispose();
 			band.Dispose();

@@ -102,12 +102,9 @@ namespace MultiScreenWeb.Storage
 
         private XmlNode createMissingNode(string xPath)
         {
-            string path = xPath;
-            
-
             // The first level is "settings", which always exists, so creation starts below the
             // root.
-            string[] levels = path.Split('/');
+            string[] levels = xPath.Split('/');
             string traverser = "";
             XmlNode existing = null;
             XmlNode parent = xmlDocument.SelectSingleNode("settings");
