@@ -37,8 +37,8 @@ namespace MultiScreenWeb
 			this.cmdRestore.Hide();
 
 			Assembly cur= Assembly.GetExecutingAssembly();
-			Stream NoNextBitmap = cur.GetManifestResourceStream("MultiScreenWeb.NewSS.png");
-			DefaultBitmap =(Bitmap)Bitmap.FromStream( NoNextBitmap );
+			Stream defaultStream = cur.GetManifestResourceStream("MultiScreenWeb.NewSS.png");
+			DefaultBitmap =(Bitmap)Bitmap.FromStream( defaultStream );
 
 			// Mono sizes a ToolStripTextBox to its text, which leaves the empty URL box 0 px wide.
 			this.txtURL.TextBox.MinimumSize = new Size(390, 0);
