@@ -67,7 +67,7 @@ namespace MultiScreenWeb.Storage
                 if (suItem.ScreenShot != null)
                     uItem.ScreenShot = new Bitmap(suItem.ScreenShot);
                 else
-                    suItem.ScreenShot = null;
+                    uItem.ScreenShot = null;
                 uItem.Title = suItem.Title;
                 URLs.Add(uItem);
             }
